@@ -1,5 +1,7 @@
 using UnityEngine;
 
+public enum AndroidKeyOfScene { Start, Main }
+
 public class AndroidKey : MonoBehaviour {
 
 	public AndroidKeyOfScene androidKeyOfScene;
@@ -66,9 +68,8 @@ public class AndroidKey : MonoBehaviour {
 					escapeCount = 3;
 				}else if(escapeCount == 1) {
 					escapeCount = 2;
-					// ShowShop is only called on level 10, since shopManager is null outside the
-					// shop levels.
-					if(gameWin.levelIndex == 10 ){
+					// The shop, and so shopManager, only exists on levels 10, 20, 30 and 40.
+					if(gameWin.levelIndex == 10 || gameWin.levelIndex == 20 || gameWin.levelIndex == 30 || gameWin.levelIndex ==40 ){
 						shopManager.ShowShop(false);
 					}
 				}else if(escapeCount == 2) {

@@ -1,5 +1,7 @@
 using UnityEngine;
 
+public enum MoveDriection { HorizontalMove, VerticalMove }
+
 public class JitterMove : MonoBehaviour
 {
   //移动方向

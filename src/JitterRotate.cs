@@ -1,5 +1,7 @@
 using UnityEngine;
 
+public enum RotateDriection { Forward, Reverse }
+
 public class JitterRotate : MonoBehaviour {
   public RotateDriection rotateDriection;
   private Vector3 driection;
