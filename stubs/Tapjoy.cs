@@ -4,11 +4,10 @@ using UnityEngine;
 
 public static class TapjoyPlugin
 {
-	public static string callbackHandler;
 	/// <summary>The points the last spend asked for; none are ever spent.</summary>
 	public static int pointsAsked;
 
-	public static void SetCallbackHandler (string handlerName) => callbackHandler = handlerName;
+	public static void SetCallbackHandler (string handlerName) { }
 	public static void ShowOffers () => Debug.Log ("Tapjoy stand-in: there is no offer wall here");
 
 	public static void SpendTapPoints (int points)
