@@ -48,10 +48,10 @@ public class GUIComponent : MonoBehaviour {
 		}
 	}
 	
-	void OnApplicationPause(){
-		// This matches the back-key pause: state 3, controls locked, pause panel shown. An ad is
-		// also shown.
-		if(isPause == false){
+	void OnApplicationPause(bool pauseStatus){
+		// Going to the background matches the back-key pause: state 3, controls locked, pause panel
+		// shown. An ad is also shown. Coming back (pauseStatus false) changes nothing.
+		if(pauseStatus && isPause == false){
 			isPause = true;
 			
 			ShopManager.DisplayAD();

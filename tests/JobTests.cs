@@ -171,6 +171,9 @@ public class JobTests
 		Assert.False (music.isPlaying);
 		Assert.Equal (0, AudioListener.volume);
 		GameSave.soundSwitch = true;
+		Engine.Broadcast ("OnApplicationPause", false);
+		Assert.False (GUIComponent.isPause);
+		Assert.Equal (0, AdMobAndroid.shown);
 		Frames (1, "background");
 		Assert.True (GUIComponent.isPause);
 		Assert.Equal (3, Find<AndroidKey> ("AndroidKey").escapeCount);
