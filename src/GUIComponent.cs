@@ -49,8 +49,8 @@ public class GUIComponent : MonoBehaviour {
 	}
 	
 	void OnApplicationPause(bool pauseStatus){
-		// Going to the background matches the back-key pause: state 3, controls locked, pause panel
-		// shown. An ad is also shown. Coming back (pauseStatus false) changes nothing.
+		// This matches the back-key pause: state 3, controls locked, pause panel shown. An ad is
+		// also shown.
 		if(pauseStatus && isPause == false){
 			isPause = true;
 			
