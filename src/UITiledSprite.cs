@@ -37,7 +37,7 @@ public class UITiledSprite : UISlicedSprite
 		// math below always works in pixels.
 		Rect inner = mInner;
 
-		if (atlas.coordinates == UIBaseAtlas.Coordinates.TexCoords)
+		if (atlas.coordinates == UIAtlas.Coordinates.TexCoords)
 		{
 			inner = NGUIMath.ConvertToPixels(inner, tex.width, tex.height, true);
 		}

@@ -29,7 +29,7 @@ public class UILabel : MonoBehaviour { }
 
 public class UISprite : MonoBehaviour
 {
-	public UIBaseAtlas atlas;
+	public UIAtlas atlas;
 	public string spriteName;
 	public Color color;
 	public Material material => atlas.material;
@@ -44,7 +44,7 @@ public class UISlicedSprite : UISprite
 	public virtual void OnFill (BetterList<Vector3> verts, BetterList<Vector2> uvs, BetterList<Color> cols) { }
 }
 
-public class UIBaseAtlas
+public class UIAtlas
 {
 	public enum Coordinates { Pixels, TexCoords }
 	public Coordinates coordinates;

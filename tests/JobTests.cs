@@ -415,7 +415,7 @@ public class JobTests
 	public void TiledSpriteCutsTheLastTilesAndHoldsTinyOnes ()
 	{
 		UITiledSprite sprite = Scenes.Add<UITiledSprite> ("Tiled");
-		sprite.atlas = new UIBaseAtlas { coordinates = UIBaseAtlas.Coordinates.TexCoords };
+		sprite.atlas = new UIAtlas { coordinates = UIAtlas.Coordinates.TexCoords };
 		sprite.atlas.material = new Material { mainTexture = new Texture { width = 64, height = 64 } };
 		sprite.atlas.sprites ["tile"] = new Rect (0, 0, 0.5f, 0.5f);
 		sprite.spriteName = "tile";
