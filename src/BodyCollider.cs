@@ -16,8 +16,8 @@ public class BodyCollider : MonoBehaviour
   void Update ()
   {
     //防止出触发器出现没问题
-    transform.transform.Translate (Vector3.left * 0.00001f);
-    transform.transform.Translate (Vector3.right * 0.00001f);
+    transform.Translate (Vector3.left * 0.00001f);
+    transform.Translate (Vector3.right * 0.00001f);
 
   }
 

@@ -43,7 +43,7 @@ public class CameraScrolling : MonoBehaviour
         isBackNormal = false;
       } else if (targetPlatformerController.scaleVelocity < 1) {
         // Example: distance 10, scaleVelocity 0.5 gives 0.5*10/2 = 2.5.
-        bufferZDistance = (targetPlatformerController.scaleVelocity) * distance / 2;
+        bufferZDistance = targetPlatformerController.scaleVelocity * distance / 2;
         isBackNormal = false;
       }
       lastScaleVelocity = targetPlatformerController.scaleVelocity;

@@ -22,7 +22,7 @@ public class SoundControl : MonoBehaviour
 		//点击button事件     
 		void OnActivate (bool isActive)
 		{
-				GameSave.soundSwitch = isActive ? true : false;
+				GameSave.soundSwitch = isActive;
 
 				if (isActive) {
 						// Same encoding Sound reads at Start: 0 on, 1 off.

@@ -168,7 +168,7 @@ public class TutorialManager : MonoBehaviour
 							if (progress < 2)
 							{
 								isMoveLeft = true;
-								secondSprPos = new Vector3((firstSprPos.x - movePosModif), 0, 0);
+								secondSprPos = new Vector3(firstSprPos.x - movePosModif, 0, 0);
 								progress++;
 								MoveSpr(progress);
 								Debug.Log("------------------------------left----------------------------------");
@@ -189,7 +189,7 @@ public class TutorialManager : MonoBehaviour
 							{
 
 								isMoveRight = true;
-								secondSprPos = new Vector3((firstSprPos.x + movePosModif), 0, 0);
+								secondSprPos = new Vector3(firstSprPos.x + movePosModif, 0, 0);
 								progress--;
 								MoveSpr(progress);
 								Debug.Log("------------------------------right----------------------------------");
