@@ -15,13 +15,10 @@ public class PlatformerAnimation : MonoBehaviour
     robet.animation.Stop ();
     robet.animation.wrapMode = WrapMode.Loop;        
 
-    AnimationState rob=robet.animation ["Run"];
     // Multiplies the clip speed, so these fields act as scale factors.
-    rob.speed *= runSpeed;
-    AnimationState roi=robet.animation ["Idle"];
-    roi.speed *= idleSpeed;
-    AnimationState roj=robet.animation ["Jump"];
-    roj.speed *= jumpSpeed;        
+    robet.animation ["Run"].speed *= runSpeed;
+    robet.animation ["Idle"].speed *= idleSpeed;
+    robet.animation ["Jump"].speed *= jumpSpeed;
   }
 
   void Update ()
