@@ -1,12 +1,12 @@
-// One test for each job of the scripts (shared/JOBS.md), run through the stand-in engine's frames on
-// the example's scenes, or on the few objects a job needs where no scene holds them.
+// One test for each thing the scripts do, run through the stand-in engine's frames on
+// the example's scenes, or on the few objects a script needs where no scene holds them.
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class JobTests
+public class ScriptTests
 {
-	public JobTests ()
+	public ScriptTests ()
 	{
 		Engine.Clear ();
 		Time.time = 0;
